@@ -795,7 +795,7 @@ public class dwarf : player, initData
             ));
 
         // The first sp-attack5 entry is the linear charge: 5.72 forward with no delay. Its end
-        // triggers OnLerpEnd with the sp-attack5 action name.
+        // triggers OnLerpEnd with this hit's name, sp-attack5-1.
         characterData.specialAttacks[4].attackDatas[0].attackForce = new Vector3[] { new Vector3(2.75f, 13, 0) };
         characterData.specialAttacks[4].attackDatas[0].attackForceAir = new Vector3[] { new Vector3(2.75f, 15.2f, 0) };
         characterData.specialAttacks[4].attackDatas[0].attackForceBlock = new Vector3[] { new Vector3(13.5f, 0, 0) };
@@ -877,21 +877,21 @@ public class dwarf : player, initData
     }
 
     //========================================================================================
-    public virtual void SaveJSON()
+    public override void SaveJSON()
     {
         // SaveJSON, LoadJSON and DeleteData all share this single file name. Renaming it in one
         // place breaks the other two.
         characterData.saveJSON("Dwarf.json");
     }
 
-    public virtual void LoadJSON()
+    public override void LoadJSON()
     {
         // Replaces the whole characterData object with the loaded one. Anything set by CreateData
         // and not stored in the file is lost.
         characterData = characterData.loadJSON("Dwarf.json");
     }
 
-    public virtual void DeleteData()
+    public override void DeleteData()
     {
         characterData.deleteFile("Dwarf.json");
     }
@@ -947,7 +947,7 @@ public class dwarf : player, initData
     /// </summary>
     public override void OnLerpEnd(string actionName, int lerpIdx)
     {
-        if (actionName == "sp-attack5")
+        if (actionName == "sp-attack5-1")
         {
 
             _sp5Attacking = false;
