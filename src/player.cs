@@ -116,7 +116,7 @@ public abstract class player : MonoBehaviour
             if (t > 1) t = 1;
             if (byVelocity) Rigidbody.velocity = move;
             else transform.position = from + move * t;
-            yield return null;
+            if (t < 1) yield return null;
         }
         OnLerpEnd(hit.name, hitIdx);
     }

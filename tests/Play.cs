@@ -1,24 +1,32 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+using SpriteFactory;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
-// Starts characters as the example does and runs frames, noting what the stand-ins saw.
+// Runs characters built as the example builds them, noting what the stand-ins saw, and sends
+// them what the animator and the physics would.
 static class Play
 {
-    // Advances frames for that long; returns the animations that started on the way.
-    public static List<string> Frames(player p, float seconds)
+    // Does act, then advances frames for that long; returns the animations that started.
+    public static List<string> Run(player p, Action act, float seconds)
     {
         List<string> seen = new List<string>();
         int shown = p.animator.currentAnimationIndex;
-        for (float t = 0; t < seconds - Scene.frameTime / 2; t += Scene.frameTime)
+        act();
+        for (float t = 0; ; t += Scene.frameTime)
         {
-            Engine.Frame(Scene.frameTime);
             if (p.animator.currentAnimationIndex != shown)
                 seen.Add(p.animator.animations[shown = p.animator.currentAnimationIndex].name);
+            if (t >= seconds - Scene.frameTime / 2) return seen;
+            Engine.Frame(Scene.frameTime);
         }
-        return seen;
+    }
+
+    public static void Frames(float seconds)
+    {
+        for (float t = Scene.frameTime / 2; t < seconds; t += Scene.frameTime) Engine.Frame(Scene.frameTime);
     }
 
     // Advances frames until done holds, for five seconds at most.
@@ -36,5 +44,15 @@ static class Play
     public static List<string> Sounds(player p)
     {
         return p.GetComponent<AudioSource>().played.ConvertAll(c => c.name);
+    }
+
+    public static void Event(player p, string animationName, string eventString)
+    {
+        p.OnSpriteFrameStart(new Sprite.FrameEvent { animationName = animationName, eventString = eventString });
+    }
+
+    public static Collision Contact(string tag)
+    {
+        return new Collision { gameObject = new GameObject(tag) { tag = tag } };
     }
 }
