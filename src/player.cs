@@ -48,6 +48,7 @@ public abstract class player : MonoBehaviour
     public abstract void DeleteData();
 
     //========================================================================================
+    // A short lead before the first hit.
     public virtual void spAttack(string spName)
     {
         spAttack(spName, 0.1f);
