@@ -21,9 +21,9 @@ public class MainControl : MonoBehaviour
     /// </summary>
     public static void shakeCam()
     {
-        bool still = Time.time >= main._shakeEnd;
+        bool idle = Time.time >= main._shakeEnd;
         main._shakeEnd = Time.time + main.shakeTime;
-        if (still) main.StartCoroutine(main.shake());
+        if (idle) main.StartCoroutine(main.shake());
     }
 
     IEnumerator shake()
