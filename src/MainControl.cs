@@ -10,6 +10,7 @@ public class MainControl : MonoBehaviour
     public float shakeTime = 0.25f;
     public float shakeAmount = 0.1f;
     float _shakeEnd;
+    bool _shaking;
 
     void Start()
     {
@@ -21,13 +22,13 @@ public class MainControl : MonoBehaviour
     /// </summary>
     public static void shakeCam()
     {
-        bool idle = Time.time >= main._shakeEnd;
         main._shakeEnd = Time.time + main.shakeTime;
-        if (idle) main.StartCoroutine(main.shake());
+        if (!main._shaking) main.StartCoroutine(main.shake());
     }
 
     IEnumerator shake()
     {
+        _shaking = true;
         Vector3 origin = transform.position;
         for (int i = 0; Time.time < _shakeEnd; i++)
         {
@@ -36,5 +37,6 @@ public class MainControl : MonoBehaviour
             yield return null;
         }
         transform.position = origin;
+        _shaking = false;
     }
 }

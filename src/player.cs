@@ -56,7 +56,8 @@ public abstract class player : MonoBehaviour
 
     /// <summary>
     /// Casts the named special attack unless there is none, one is running, the character is
-    /// recovering, it cools down or sp is short; it starts after delay seconds.
+    /// recovering, it cools down or sp is short; it runs from the cast and starts its hits after
+    /// delay seconds.
     /// </summary>
     public void spAttack(string spName, float delay)
     {
@@ -66,6 +67,7 @@ public abstract class player : MonoBehaviour
             return;
         characterData.sp -= sp.spCost;
         sp.coolDownEnd = Time.time + sp.coolDownTime;
+        _spAttacking = true;
         animator.Play(spName);
         if (sp.castSPEffect)
         {

@@ -49,6 +49,13 @@ public class EventTests
         Assert.NotEqual(origin, cam.position);
         Play.Frames(0.3f);
         Assert.Equal(origin, cam.position);
+
+        // A shake that comes in the frame the last one ends, before its coroutine's last step.
+        Play.Event(p, "sp-attack3", "sp3Effect");
+        Time.time += MainControl.main.shakeTime;
+        Play.Event(p, "sp-attack3", "sp3Effect");
+        Play.Frames(0.3f);
+        Assert.Equal(origin, cam.position);
     }
 
     [Fact]

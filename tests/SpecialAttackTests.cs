@@ -73,16 +73,18 @@ public class SpecialAttackTests
     }
 
     [Fact]
-    public void SwordsmanSpAttack3CostsStartsLateAndIsNotCastAgainWhileRunningCoolingOrShort()
+    public void SwordsmanSpAttack3CostsStartsLateAndNothingIsCastWhileItLeadsRunsCoolsOrSpIsShort()
     {
         player p = Scene.Build("swordsman");
 
         p.spAttack("sp-attack3");
         Assert.Equal(45, p.characterData.sp);
+        p.spAttack("sp-attack4");
         Play.Frames(0.1f);
-        Assert.False(p.isSPAttacking());
+        Assert.DoesNotContain("sound12", Play.Sounds(p));
         Play.Frames(0.1f);
-        Assert.True(p.isSPAttacking());
+        Assert.Contains("sound12", Play.Sounds(p));
+        Assert.Equal("sp-attack3", Play.Animation(p));
 
         p.spAttack("sp-attack3");
         Play.Until(() => !p.isSPAttacking());
