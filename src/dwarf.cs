@@ -954,10 +954,6 @@ public class dwarf : player, initData
             animator.Play("sp-attack5End");
 
             int[] castsound = { 2, 16 };
-            int[] hitsound = { 3 };
-            // Reads the second sp-attack5 entry, so specialAttacks[4] must keep at least two
-            // attack datas.
-            AttackData tData = characterData.specialAttacks[4].attackDatas[1];
             playSoundDelay(castsound, 2.7f, 0.2f);
         }
         base.OnLerpEnd(actionName, lerpIdx);
